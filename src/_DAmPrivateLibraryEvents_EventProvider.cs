@@ -1,0 +1,45 @@
+namespace AMPRIVATELIBRARYLib
+{
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    internal sealed partial class _DAmPrivateLibraryEvents_EventProvider : _DAmPrivateLibraryEvents_Event, IDisposable
+    {
+        private IConnectionPoint m_ConnectionPoint;
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+
+        public _DAmPrivateLibraryEvents_EventProvider(object RCWObj)
+        {
+            this.m_ConnectionPointContainer = (IConnectionPointContainer) RCWObj;
+        }
+
+        public void Dispose()
+        {
+            // Finalize runs the same cleanup as the finalizer, so SuppressFinalize stops it
+            // running a second time.
+            this.Finalize();
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Looks up the connection point for the event interface by its IID and starts an empty
+        /// list of sink helpers.
+        /// </summary>
+        private void Init()
+        {
+            IConnectionPoint ppCP = null;
+            Guid iID;
+            iID = new Guid(new byte[] { 
+                160, 0xc5, 0xf4, 0xd0, 0xee, 0xbc, 0xba, 0x41, 0xa9, 0xe0,
+                0x5e, 0x6a, 0x51, 0xd4, 0x90, 250
+             });
+            // FindConnectionPoint throws if the component does not expose this event interface.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iID, out ppCP);
+            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_aEventSinkHelpers = new ArrayList();
+        }
+    }
+}
