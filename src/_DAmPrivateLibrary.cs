@@ -1,7 +1,5 @@
 namespace AMPRIVATELIBRARYLib
 {
-    using System;
-    using System.Runtime;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
