@@ -4,10 +4,10 @@ namespace AMPRIVATELIBRARYLib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Interface type 2 is a dispatch-only interface, so calls go through IDispatch by DispId and
+    /// A dispatch-only interface: calls go through IDispatch by DispId, and
     /// the declaration order does not set any vtable layout.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1010), Guid("EF59A2D9-00BC-40F9-8FB3-00EDBC0002EB"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), Guid("EF59A2D9-00BC-40F9-8FB3-00EDBC0002EB"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DAmPrivateLibrary
     {
         /// <summary>
