@@ -52,14 +52,10 @@ namespace AMPRIVATELIBRARYLib
         private void Init()
         {
             IConnectionPoint ppCP = null;
-            Guid iID;
-            iID = new Guid(new byte[] { 
-                160, 0xc5, 0xf4, 0xd0, 0xee, 0xbc, 0xba, 0x41, 0xa9, 0xe0,
-                0x5e, 0x6a, 0x51, 0xd4, 0x90, 250
-             });
+            Guid iID = typeof(_DAmPrivateLibraryEvents).GUID;
             // FindConnectionPoint throws if the component does not expose this event interface.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iID, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
     }
